@@ -22,7 +22,7 @@ namespace Tellenex.Core.Web
 
                 string resultInHtml = string.Empty;
                 using (StreamReader sr = new StreamReader(response.GetResponseStream())) {
-                    resultInHtml = sr.ReadToEnd().ToString();
+                    resultInHtml = sr.ReadToEnd();
                 }
                 response.Close();
 
